@@ -19,7 +19,7 @@ namespace Talrodex
             // 创建HTTP实例
             CsharpHttpHelper.HttpHelper http = new CsharpHttpHelper.HttpHelper();
             CsharpHttpHelper.HttpItem item = new CsharpHttpHelper.HttpItem();
-            CsharpHttpHelper.HttpResult result = new CsharpHttpHelper.HttpResult();
+            CsharpHttpHelper.HttpResult result;
 
             // url and uri are joined with no separator added.
             item.URL = apiurl;//URL     必需项 // 请求URL地址
